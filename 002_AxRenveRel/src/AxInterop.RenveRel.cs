@@ -692,4 +692,146 @@ namespace AxRenveRel
             this.captureIndex = captureIndex;
         }
     }
+    
+    /// <summary>
+    /// Data for OnEndCapture: whether the capture that just ended succeeded.
+    /// </summary>
+    public class ICylafenFPCaptureEvents_OnEndCaptureEvent
+    {
+        
+        public bool captureOk;
+        
+        public ICylafenFPCaptureEvents_OnEndCaptureEvent(bool captureOk)
+        {
+            this.captureOk = captureOk;
+        }
+    }
+    
+    /// <summary>
+    /// Data for OnExistingFingerprint: the enrolled match of the finger being captured. A handler
+    /// sets reject to tell the control whether to refuse the capture.
+    /// </summary>
+    public class ICylafenFPCaptureEvents_OnExistingFingerprintEvent
+    {
+        
+        public int id;
+        
+        public string sCode;
+        
+        public int iFingerIndex;
+        
+        public bool reject;
+        
+        public ICylafenFPCaptureEvents_OnExistingFingerprintEvent(int id, string sCode, int iFingerIndex, bool reject)
+        {
+            this.id = id;
+            this.sCode = sCode;
+            this.iFingerIndex = iFingerIndex;
+            this.reject = reject;
+        }
+    }
+    
+    public class ICylafenFPCaptureEvents_OnSearchErrorEvent
+    {
+        
+        public string message;
+        
+        public ICylafenFPCaptureEvents_OnSearchErrorEvent(string message)
+        {
+            this.message = message;
+        }
+    }
+    
+    /// <summary>
+    /// Receives the control's ICylafenFPCaptureEvents callbacks and raises each one on the parent
+    /// control, with the parent as sender. Callbacks without data raise a plain EventArgs.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public class AxCylafenFPCaptureEventMulticaster : RenveRel.ICylafenFPCaptureEvents
+    {
+        
+        private AxCylafenFPCapture parent;
+        
+        public AxCylafenFPCaptureEventMulticaster(AxCylafenFPCapture parent)
+        {
+            this.parent = parent;
+        }
+        
+        public virtual void OnSearchStart()
+        {
+            System.EventArgs e = new System.EventArgs();
+            this.parent.RaiseOnOnSearchStart(this.parent, e);
+        }
+        
+        public virtual void OnRecognized(int id, string sCode, int iFingerIndex)
+        {
+            ICylafenFPCaptureEvents_OnRecognizedEvent e = new ICylafenFPCaptureEvents_OnRecognizedEvent(id, sCode, iFingerIndex);
+            this.parent.RaiseOnOnRecognized(this.parent, e);
+        }
+        
+        public virtual void OnNotRecognized()
+        {
+            System.EventArgs e = new System.EventArgs();
+            this.parent.RaiseOnOnNotRecognized(this.parent, e);
+        }
+        
+        public virtual void OnRecognized2(int readerNumber, int id, string sCode, int iFingerIndex)
+        {
+            ICylafenFPCaptureEvents_OnRecognized2Event e = new ICylafenFPCaptureEvents_OnRecognized2Event(readerNumber, id, sCode, iFingerIndex);
+            this.parent.RaiseOnOnRecognized2(this.parent, e);
+        }
+        
+        public virtual void OnNotRecognized2(int readerNumber)
+        {
+            ICylafenFPCaptureEvents_OnNotRecognized2Event e = new ICylafenFPCaptureEvents_OnNotRecognized2Event(readerNumber);
+            this.parent.RaiseOnOnNotRecognized2(this.parent, e);
+        }
+        
+        public virtual void OnCaptured(int captureIndex)
+        {
+            ICylafenFPCaptureEvents_OnCapturedEvent e = new ICylafenFPCaptureEvents_OnCapturedEvent(captureIndex);
+            this.parent.RaiseOnOnCaptured(this.parent, e);
+        }
+        
+        public virtual void OnEndCapture(bool captureOk)
+        {
+            ICylafenFPCaptureEvents_OnEndCaptureEvent e = new ICylafenFPCaptureEvents_OnEndCaptureEvent(captureOk);
+            this.parent.RaiseOnOnEndCapture(this.parent, e);
+        }
+        
+        /// <summary>
+        /// The handlers' decision in e.reject goes back to the control through the ref parameter;
+        /// with no handler, or none that changes it, the incoming value stays.
+        /// </summary>
+        public virtual void OnExistingFingerprint(int id, string sCode, int iFingerIndex, ref bool reject)
+        {
+            ICylafenFPCaptureEvents_OnExistingFingerprintEvent e = new ICylafenFPCaptureEvents_OnExistingFingerprintEvent(id, sCode, iFingerIndex, reject);
+            this.parent.RaiseOnOnExistingFingerprint(this.parent, e);
+            reject = e.reject;
+        }
+        
+        public virtual void OnSearchError(string message)
+        {
+            ICylafenFPCaptureEvents_OnSearchErrorEvent e = new ICylafenFPCaptureEvents_OnSearchErrorEvent(message);
+            this.parent.RaiseOnOnSearchError(this.parent, e);
+        }
+        
+        public virtual void OnChangedOperationMode()
+        {
+            System.EventArgs e = new System.EventArgs();
+            this.parent.RaiseOnOnChangedOperationMode(this.parent, e);
+        }
+        
+        public virtual void OnClick()
+        {
+            System.EventArgs e = new System.EventArgs();
+            this.parent.RaiseOnOnClick(this.parent, e);
+        }
+        
+        public virtual void OnDblClick()
+        {
+            System.EventArgs e = new System.EventArgs();
+            this.parent.RaiseOnOnDblClick(this.parent, e);
+        }
+    }
 }
