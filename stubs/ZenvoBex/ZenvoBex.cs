@@ -263,6 +263,7 @@ namespace ZenvoBex
         {
             ServerIP = sServerIP;
             GatewayIP = sGatewayIP;
+            ServerMAC = sGatewayMAC;
         }
 
         public bool PollKeyboard(out string typedString)
