@@ -212,13 +212,12 @@ namespace AxRenveRel
         }
         
         /// <summary>
-        /// Named with @ because it would otherwise hide the inherited Control.Base-like members. It
-        /// is also not browsable, so it can only be set in code.
+        /// Not browsable, so it can only be set in code.
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Browsable(false)]
         [DispId(215)]
-        public virtual RenveRel.CylafenFPBase @Base
+        public virtual RenveRel.CylafenFPBase Base
         {
             get
             {
@@ -423,7 +422,7 @@ namespace AxRenveRel
                 throw new AxHost.InvalidActiveXStateException("Picture", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             stdole.StdPicture pRetVal = this.ocx.Picture();
-            return ((System.Drawing.Image)(GetPictureFromIPicture(pRetVal)));
+            return GetPictureFromIPicture(pRetVal);
         }
         
         /// <summary>
