@@ -5,16 +5,16 @@ using Xunit;
 public class CaptureTests
 {
     [Fact]
-    public void C1_PropertiesReadAndWriteTheCaptureComponentsValues()
+    public void PropertiesReadAndWriteTheCaptureComponentsValues()
     {
         Host.PropertiesForward(() => new AxCylafenFPCapture(), () => new CylafenFPCapture(), typeof(ICylafenFPCapture));
     }
 
     /// <summary>
-    /// Picture (C3) is left out: Mono's AxHost.GetPictureFromIPicture is not implemented.
+    /// Picture is left out: Mono's AxHost.GetPictureFromIPicture is not implemented.
     /// </summary>
     [Fact]
-    public void C2_CommandsPassArgumentsAndHandBackResults()
+    public void CommandsPassArgumentsAndHandBackResults()
     {
         CylafenFPCapture sensor = new CylafenFPCapture { Fingerprint = "loop-12", CommandReply = "ok" };
         for (int i = 0; i <= 100; i++) sensor.AvailableSensorNumbers.Add("S" + i);
@@ -25,20 +25,20 @@ public class CaptureTests
     }
 
     [Fact]
-    public void C4_EventsReachSubscribedHandlers()
+    public void EventsReachSubscribedHandlers()
     {
         AxCylafenFPCapture control = new AxCylafenFPCapture();
         Host.EventsReachHandlers(control, new AxCylafenFPCaptureEventMulticaster(control), typeof(ICylafenFPCaptureEvents));
     }
 
     [Fact]
-    public void C5_UnattachedCaptureRefusesEveryMember()
+    public void UnattachedCaptureRefusesEveryMember()
     {
         Host.RefusesEveryMember(new AxCylafenFPCapture());
     }
 
     [Fact]
-    public void C6_MultiCaptureEventsReachHandlersWithTheirSensor()
+    public void MultiCaptureEventsReachHandlersWithTheirSensor()
     {
         AxCylafenFPMultiCapture control = new AxCylafenFPMultiCapture();
         Host.EventsReachHandlers(control, new AxCylafenFPMultiCaptureEventMulticaster(control), typeof(ICylafenFPMultiCaptureEvents));

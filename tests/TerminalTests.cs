@@ -12,13 +12,13 @@ public class TerminalTests
     }
 
     [Fact]
-    public void T1_PropertiesReadAndWriteTheTerminalsValues()
+    public void PropertiesReadAndWriteTheTerminalsValues()
     {
         Host.PropertiesForward(() => new AxCylafenFPTerminal(), () => new CylafenFPTerminal(), typeof(ICylafenFPTerminal), "CtlHandle=Handle");
     }
 
     [Fact]
-    public void T2_CommandsPassArgumentsAndHandBackResults()
+    public void CommandsPassArgumentsAndHandBackResults()
     {
         CylafenFPTerminal terminal = new CylafenFPTerminal
         {
@@ -31,20 +31,20 @@ public class TerminalTests
     }
 
     [Fact]
-    public void T3_EventsReachSubscribedHandlers()
+    public void EventsReachSubscribedHandlers()
     {
         AxCylafenFPTerminal control = new AxCylafenFPTerminal();
         Host.EventsReachHandlers(control, new AxCylafenFPTerminalEventMulticaster(control), typeof(ICylafenFPTerminalEvents));
     }
 
     [Fact]
-    public void T4_UnattachedTerminalRefusesEveryMember()
+    public void UnattachedTerminalRefusesEveryMember()
     {
         Host.RefusesEveryMember(new AxCylafenFPTerminal());
     }
 
     [Fact]
-    public void T5_MultiTerminalEventsReachHandlersWithTheirSource()
+    public void MultiTerminalEventsReachHandlersWithTheirSource()
     {
         AxCylafenFPMultiTerminal control = new AxCylafenFPMultiTerminal();
         Host.EventsReachHandlers(control, new AxCylafenFPMultiTerminalEventMulticaster(control), typeof(ICylafenFPMultiTerminalEvents));
